@@ -10,6 +10,9 @@ namespace Example
     /// </summary>
     public static class Program
     {
+        /// <summary>
+        /// Starts the host window
+        /// </summary>
         [STAThread]
         public static void Main()
         {
@@ -28,6 +31,9 @@ namespace Example
             new Application().Run(new Window { Title = "Skull", Width = 640, Height = 640, Content = panel });
         }
 
+        /// <summary>
+        /// Adds a labelled slider above the skull
+        /// </summary>
         private static Slider AddSlider(DockPanel panel, string name)
         {
             Slider slider = new Slider { Minimum = -180, Maximum = 180 };
